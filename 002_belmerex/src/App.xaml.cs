@@ -7,6 +7,8 @@ using System.Windows.Media.Animation;
 
 using System.Windows.Browser;
 using belmerex.Controls.Skin;
+using MhxyDemo.Controls;
+using MhxyDemo.Logic;
 
 namespace belmerex
 {
@@ -27,6 +29,9 @@ namespace belmerex
         {
             Back back = new Back();
             this.RootVisual = back;
+            Decoration decoration = new Decoration { Kind = DecorationKinds.Loop, Code = 0 };
+            decoration.Coordinate = new Point(back.Width / 2, back.Height / 2);
+            back.Add(decoration, 0);
         }
 
         private void Application_Exit(object sender, EventArgs e)
