@@ -77,8 +77,8 @@ namespace MhxyDemo.Controls
         }
         public void SoundStart(bool loop)
         {
-            // Each looping start adds another MediaEnded handler; SoundStop removes only one, so
-            // repeated looping starts need matching stops.
+            // The handler is detached first so it is attached at most once, and only for a loop.
+            sound.MediaEnded -= new RoutedEventHandler(sound_MediaEnded);
             if (loop) sound.MediaEnded += new RoutedEventHandler(sound_MediaEnded);
             sound.Play();
         }

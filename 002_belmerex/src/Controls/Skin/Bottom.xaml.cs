@@ -30,9 +30,9 @@ namespace belmerex.Controls.Skin
             Canvas.SetTop(cir1, -5);
             // The circle sits a quarter of the width in and 5 pixels above the bar.
             Canvas.SetLeft(cir1, this.Width / 4);
-            Storyboard1.Begin();
-
             Storyboard1.RepeatBehavior = RepeatBehavior.Forever;
+
+            Storyboard1.Begin();
         }
         public void SetAnimal()
         {

@@ -122,8 +122,8 @@ namespace belmerex.Controls.Skin
 
         public void SoundStart(bool loop)
         {
-            // Each looping call adds the handler again, and the repeated handlers all restart the
-            // clip; SoundStop removes only one of them.
+            // The handler is detached first so it is attached at most once, and only for a loop.
+            sound.MediaEnded -= sound_MediaEnded;
             if (loop)
             {
                 sound.MediaEnded += sound_MediaEnded;
