@@ -27,7 +27,7 @@ namespace belmerex.Controls.Skin
         public Back()
         {
 
-            System.Windows.Interop.Content content = Application.Current.Host.Content as System.Windows.Interop.Content;
+            System.Windows.Interop.Content content = Application.Current.Host.Content;
             this.Width = content.ActualWidth;
             this.Height = content.ActualHeight;
 

@@ -16,7 +16,7 @@ namespace belmerex.Controls.Skin
         public Bottom()
         {
             InitializeComponent();
-            System.Windows.Interop.Content content = Application.Current.Host.Content as System.Windows.Interop.Content;
+            System.Windows.Interop.Content content = Application.Current.Host.Content;
             this.Width = content.ActualWidth;
             this.Height = 40;
             Canvas.SetTop(this, content.ActualHeight - 40);

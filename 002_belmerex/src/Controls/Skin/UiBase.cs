@@ -53,7 +53,7 @@ namespace belmerex.Controls.Skin
         {
             get
             {
-                System.Windows.Interop.Content content = Application.Current.Host.Content as System.Windows.Interop.Content;
+                System.Windows.Interop.Content content = Application.Current.Host.Content;
                 return content.ActualWidth;
             }
         }
@@ -62,7 +62,7 @@ namespace belmerex.Controls.Skin
         {
             get
             {
-                System.Windows.Interop.Content content = Application.Current.Host.Content as System.Windows.Interop.Content;
+                System.Windows.Interop.Content content = Application.Current.Host.Content;
                 return content.ActualHeight;
             }
         }

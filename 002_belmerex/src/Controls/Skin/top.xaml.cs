@@ -15,7 +15,7 @@ namespace belmerex.Controls.Skin
         public top()
         {
             InitializeComponent();
-            System.Windows.Interop.Content content = Application.Current.Host.Content as System.Windows.Interop.Content;
+            System.Windows.Interop.Content content = Application.Current.Host.Content;
             this.Width = content.ActualWidth;
             this.LayoutRoot.Background = SkinColor.GetTopBrush();
 
@@ -26,7 +26,7 @@ namespace belmerex.Controls.Skin
         public top(Back p)
         {
             InitializeComponent();
-            System.Windows.Interop.Content content = Application.Current.Host.Content as System.Windows.Interop.Content;
+            System.Windows.Interop.Content content = Application.Current.Host.Content;
             this.Width = content.ActualWidth;
 
             this.Height = 65;
