@@ -34,7 +34,7 @@ namespace belmerex.Controls.Skin
 
             Storyboard1.Begin();
         }
-        public void SetAnimal()
+        public void SetAnimation()
         {
             StoryboardBottom.Begin();
         }
@@ -46,7 +46,7 @@ namespace belmerex.Controls.Skin
             this.Background = SkinColor.GetBottomBrush();
             canvas1.Background = SkinColor.GetBottomBrush();
             cir1.SetColor();
-            SetAnimal();
+            SetAnimation();
         }
     }
 }
