@@ -44,7 +44,7 @@ namespace MhxyDemo.Controls {
                     // The image is applied only after the download completes, so the piece has no
                     // background until then.
                     downloader.Completed += (s, e) => Background = new ImageBrush { ImageSource = GetWebImage(string.Format("Images/Decoration/{0}{1}", Code, FileType((Format)(int)xDecoration.Attribute("Format"))), BitmapCreateOptions.DelayCreation) };
-                    downloader.GetImage(WebPath(string.Format("Images/Decoration/{0}{1}", Code, FileType((Format)(int)xDecoration.Attribute("Format"))))); ;
+                    downloader.GetImage(WebPath(string.Format("Images/Decoration/{0}{1}", Code, FileType((Format)(int)xDecoration.Attribute("Format")))));
                 }
             }
         }

@@ -84,7 +84,7 @@ namespace MhxyDemo.Controls
         }
         public void SoundStop()
         {
-            sound.MediaEnded -= (new RoutedEventHandler(sound_MediaEnded));
+            sound.MediaEnded -= new RoutedEventHandler(sound_MediaEnded);
             sound.Stop();
         }
         /// <summary>

@@ -103,7 +103,7 @@ namespace belmerex.Controls.Skin
         /// </summary>
         public virtual BitmapImage GetWebImage(string uri, BitmapCreateOptions createOption)
         {
-            return new BitmapImage(new Uri(WebPath(uri), UriKind.Relative) { })
+            return new BitmapImage(new Uri(WebPath(uri), UriKind.Relative))
             {
                 CreateOptions = createOption
             };
